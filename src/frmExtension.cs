@@ -38,9 +38,8 @@ namespace ActualCompiler
         private String RemoveExtension(String SourceFileName)
         {
             String RetVal = SourceFileName;
-            // A name without a dot gives -1 here and Remove throws. Example: "song.cytoidlevel"
-            // becomes "song".
-            RetVal = RetVal.Remove(SourceFileName.LastIndexOf("."), SourceFileName.Length - SourceFileName.LastIndexOf("."));
+            // Example: "song.cytoidlevel" becomes "song".
+            RetVal = Path.Combine(Path.GetDirectoryName(SourceFileName), Path.GetFileNameWithoutExtension(SourceFileName));
             return RetVal;
         }
 
@@ -50,9 +49,9 @@ namespace ActualCompiler
 
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                // The package keeps the added .zip suffix after extraction.
                 File.Move(pFile, pFile + ".zip");
                 ZipFile.ExtractToDirectory(pFile + ".zip", dialog.SelectedPath);
+                File.Move(pFile + ".zip", pFile);
                 System.Diagnostics.Process.Start(dialog.SelectedPath);
             }
         }
