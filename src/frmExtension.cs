@@ -50,8 +50,14 @@ namespace ActualCompiler
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 File.Move(pFile, pFile + ".zip");
-                ZipFile.ExtractToDirectory(pFile + ".zip", dialog.SelectedPath);
-                File.Move(pFile + ".zip", pFile);
+                try
+                {
+                    ZipFile.ExtractToDirectory(pFile + ".zip", dialog.SelectedPath);
+                }
+                finally
+                {
+                    File.Move(pFile + ".zip", pFile);
+                }
                 System.Diagnostics.Process.Start(dialog.SelectedPath);
             }
         }
@@ -102,6 +108,9 @@ namespace ActualCompiler
 
                 editMode = true;
                 lollipopButton4.Text = "Finish editing";
+                // Embed Files and Delete storyboard reuse the temp folder that holds the edit.
+                lollipopButton5.Enabled = false;
+                lollipopButton6.Enabled = false;
 
                 System.Diagnostics.Process.Start(GetTempDir() + "\\" + "level.json");
             }
@@ -109,6 +118,8 @@ namespace ActualCompiler
             {
                 editMode = false;
                 lollipopButton4.Text = "Direct edit";
+                lollipopButton5.Enabled = true;
+                lollipopButton6.Enabled = true;
 
                 // CreateFromDirectory throws if the target exists, so the package is deleted
                 // before repacking.
@@ -138,8 +149,7 @@ namespace ActualCompiler
                 foreach (string file in fileDialog.FileNames)
                 {
                     FileInfo fi = new FileInfo(file);
-                    // Copy throws if a chosen name already exists in the package.
-                    File.Copy(file, GetTempDir() + "\\" + fi.Name);
+                    File.Copy(file, GetTempDir() + "\\" + fi.Name, true);
                 }
 
                 File.Delete(pFile);

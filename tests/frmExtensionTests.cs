@@ -147,16 +147,23 @@ public class frmExtensionTests : IDisposable
         Assert.Empty(Directory.GetFileSystemEntries(target));
         Assert.Equal(new[] { package }, Directory.GetFiles(dir));
 
-        Answer(dialog =>
+        Action<Form> pickTarget = dialog =>
         {
             // Mono's dialog form holds the FolderBrowserDialog that a pick in its tree sets.
             var owner = (FolderBrowserDialog)dialog.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
             owner.SelectedPath = target;
             Click(dialog, "OK");
-        });
+        };
+        Answer(pickTarget);
         Press(form, "lollipopButton3");
         Assert.Equal(new[] { "level.json", "music.mp3", "storyboard.json" },
             Directory.GetFiles(target).Select(Path.GetFileName).OrderBy(n => n).ToArray());
+        Assert.Equal(new[] { package }, Directory.GetFiles(dir));
+
+        // Extracting again over the same files fails, and the package keeps its name.
+        Answer(pickTarget);
+        var e = Assert.Throws<TargetInvocationException>(() => Press(form, "lollipopButton3"));
+        Assert.IsType<IOException>(e.InnerException);
         Assert.Equal(new[] { package }, Directory.GetFiles(dir));
     }
 
@@ -168,10 +175,12 @@ public class frmExtensionTests : IDisposable
 
         Press(form, "lollipopButton4");
         Assert.Equal("Finish editing", Find(form, "lollipopButton4").Text);
+        Assert.False(Find(form, "lollipopButton5").Enabled || Find(form, "lollipopButton6").Enabled);
         File.WriteAllText(Path.Combine(TempDir, "level.json"), "{\"title\":\"edited\"}");
 
         Press(form, "lollipopButton4");
         Assert.Equal("Direct edit", Find(form, "lollipopButton4").Text);
+        Assert.True(Find(form, "lollipopButton5").Enabled && Find(form, "lollipopButton6").Enabled);
         Assert.False(Directory.Exists(TempDir));
         Assert.Equal(new[] { "level.json", "music.mp3", "storyboard.json" }, Entries(package));
         using (ZipArchive zip = ZipFile.OpenRead(package))
@@ -182,11 +191,12 @@ public class frmExtensionTests : IDisposable
     }
 
     [Fact]
-    public void EmbedFilesAddsTheChosenFiles()
+    public void EmbedFilesAddsOrReplacesTheChosenFiles()
     {
         string package = MakePackage("song.cytoidlevel");
         File.WriteAllText(Path.Combine(dir, "cover.png"), "cover");
-        File.WriteAllText(Path.Combine(dir, "extra.txt"), "extra");
+        Directory.CreateDirectory(Path.Combine(dir, "new"));
+        File.WriteAllText(Path.Combine(dir, "new", "music.mp3"), "new music");
         frmExtension form = Open(package);
 
         Answer(dialog => Click(dialog, "Cancel"));
@@ -196,11 +206,16 @@ public class frmExtensionTests : IDisposable
         Answer(dialog =>
         {
             All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text =
-                "\"" + Path.Combine(dir, "cover.png") + "\" \"" + Path.Combine(dir, "extra.txt") + "\"";
+                "\"" + Path.Combine(dir, "cover.png") + "\" \"" + Path.Combine(dir, "new", "music.mp3") + "\"";
             Click(dialog, "Open");
         });
         Press(form, "lollipopButton5");
-        Assert.Equal(new[] { "cover.png", "extra.txt", "level.json", "music.mp3", "storyboard.json" }, Entries(package));
+        Assert.Equal(new[] { "cover.png", "level.json", "music.mp3", "storyboard.json" }, Entries(package));
+        using (ZipArchive zip = ZipFile.OpenRead(package))
+        using (var reader = new StreamReader(zip.GetEntry("music.mp3").Open()))
+        {
+            Assert.Equal("new music", reader.ReadToEnd());
+        }
     }
 
     [Fact]
