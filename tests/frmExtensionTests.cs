@@ -108,6 +108,15 @@ public class frmExtensionTests : IDisposable
         }
     }
 
+    private static string EntryText(string package, string name)
+    {
+        using (ZipArchive zip = ZipFile.OpenRead(package))
+        using (var reader = new StreamReader(zip.GetEntry(name).Open()))
+        {
+            return reader.ReadToEnd();
+        }
+    }
+
     private static string TempDir
     {
         get { return Path.Combine(Path.GetTempPath(), "ActualCompiler"); }
@@ -183,11 +192,7 @@ public class frmExtensionTests : IDisposable
         Assert.True(Find(form, "lollipopButton5").Enabled && Find(form, "lollipopButton6").Enabled);
         Assert.False(Directory.Exists(TempDir));
         Assert.Equal(new[] { "level.json", "music.mp3", "storyboard.json" }, Entries(package));
-        using (ZipArchive zip = ZipFile.OpenRead(package))
-        using (var reader = new StreamReader(zip.GetEntry("level.json").Open()))
-        {
-            Assert.Equal("{\"title\":\"edited\"}", reader.ReadToEnd());
-        }
+        Assert.Equal("{\"title\":\"edited\"}", EntryText(package, "level.json"));
     }
 
     [Fact]
@@ -211,11 +216,7 @@ public class frmExtensionTests : IDisposable
         });
         Press(form, "lollipopButton5");
         Assert.Equal(new[] { "cover.png", "level.json", "music.mp3", "storyboard.json" }, Entries(package));
-        using (ZipArchive zip = ZipFile.OpenRead(package))
-        using (var reader = new StreamReader(zip.GetEntry("music.mp3").Open()))
-        {
-            Assert.Equal("new music", reader.ReadToEnd());
-        }
+        Assert.Equal("new music", EntryText(package, "music.mp3"));
     }
 
     [Fact]
