@@ -37,10 +37,8 @@ namespace ActualCompiler
 
         private String RemoveExtension(String SourceFileName)
         {
-            String RetVal = SourceFileName;
             // Example: "song.cytoidlevel" becomes "song".
-            RetVal = Path.Combine(Path.GetDirectoryName(SourceFileName), Path.GetFileNameWithoutExtension(SourceFileName));
-            return RetVal;
+            return Path.Combine(Path.GetDirectoryName(SourceFileName), Path.GetFileNameWithoutExtension(SourceFileName));
         }
 
         private void lollipopButton3_Click(object sender, EventArgs e)
