@@ -14,9 +14,9 @@ namespace ActualCompiler
         public const int WM_NCLBUTTONDOWN = 161;
         public const int HT_CAPTION = 2;
 
-        [DllImportAttribute("user32.dll")]
+        [DllImport("user32.dll")]
         public static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
-        [DllImportAttribute("user32.dll")]
+        [DllImport("user32.dll")]
         public static extern bool ReleaseCapture();
 
         public frmExtension(string file)
